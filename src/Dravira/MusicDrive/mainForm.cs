@@ -1174,8 +1174,7 @@ namespace Dravira.MusicDrive{
 			// 
 			// helpProvider1
 			// 
-			this.helpProvider1.HelpNamespace = "F:\\Documents and Settings\\user\\My Documents\\Visual Studio Projects\\WindowsApplica" +
-				"tion2\\mdhelp.chm";
+			this.helpProvider1.HelpNamespace = "mdhelp.chm";
 			// 
 			// pnlId3
 			// 
@@ -1441,13 +1440,10 @@ namespace Dravira.MusicDrive{
 		}
 		#endregion
 		#region 追加・削除イベント
-    /// <summary>
-    /// When the dialog is cancelled, FileNames still holds the previous selection or is empty, and
-    /// AddFile is called with that list.
-    /// </summary>
     private void btnAddFile_Click(object sender, System.EventArgs e){
-      openMusicDialog.ShowDialog();
-      AddFile(openMusicDialog.FileNames);
+      if(openMusicDialog.ShowDialog()==DialogResult.OK){
+        AddFile(openMusicDialog.FileNames);
+      }
     }
     /// <summary>
     /// Takes the last four characters as the extension. This matches ".wav" but not extensions of
@@ -1676,7 +1672,7 @@ namespace Dravira.MusicDrive{
         // Removes the file that just finished so the next Encode call picks up the following
         // entry.
         musicList.Items.RemoveAt(0);
-        musicList.ListRefresh();
+        ListRefresh();
         musicList.Refresh();
         if(musicList.Items.Count>0){
           Encode();
