@@ -34,8 +34,7 @@ namespace Dravira.MusicDrive.Tests
 				form.Select(0, 1);
 				form.Get<TextBox>("txtArtist").Text = "Art";
 				form.Get<TextBox>("txtAlbum").Text = "Alb";
-				ComboBox genre = form.Get<ComboBox>("comJanl");
-				genre.SelectedItem = genre.Items.Cast<Janl>().First(j => j.JanlNumber == "017");
+				form.ChooseGenre("017");
 				form.Press("btnId3");
 				form.Select(0);
 				form.Get<TextBox>("txtTitle").Text = "One";

@@ -108,14 +108,14 @@ namespace Dravira.MusicDrive.Tests
 				form.Get<TextBox>("txtArtist").Text = "Art";
 				form.Get<TextBox>("txtAlbum").Text = "First";
 				form.Get<TextBox>("txtYear").Text = "1999";
-				genre.SelectedItem = genre.Items.Cast<Janl>().First(j => j.JanlNumber == "017");
+				form.ChooseGenre("017");
 				form.Press("btnId3");
 
 				form.Select(1);
 				form.Get<TextBox>("txtTitle").Text = "";
 				form.Get<TextBox>("txtAlbum").Text = "Second";
 				form.Get<TextBox>("txtYear").Text = "2001";
-				genre.SelectedItem = genre.Items.Cast<Janl>().First(j => j.JanlNumber == "000");
+				form.ChooseGenre("000");
 				form.Press("btnId3");
 
 				form.Select(0);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -35,6 +36,12 @@ namespace Dravira.MusicDrive.Tests
 		{
 			Get<TabControl>("tabOption").SelectedIndex = 0;
 			Get<CheckBox>("OptionEnable").Checked = true;
+		}
+
+		public void ChooseGenre(string number)
+		{
+			ComboBox genre = Get<ComboBox>("comJanl");
+			genre.SelectedItem = genre.Items.Cast<Janl>().First(j => j.JanlNumber == number);
 		}
 
 		public void Drop(params string[] files)
