@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -79,6 +80,30 @@ namespace Dravira.MusicDrive.Tests
 				Assert.Empty(form.List.Items);
 				Assert.True(File.Exists(Path.Combine(dir, "a.mp3")));
 				Assert.True(File.Exists(Path.Combine(dir, "b.mp3")));
+			}
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void FileDroppedDuringEncodingSortsFirstAndIsEncodedToo()
+		{
+			string dir = TestForm.TempDir();
+			using(TestForm form = new TestForm())
+			{
+				form.Get<TextBox>("txtLameEncoder").Text = Lame();
+				form.Get<CheckBox>("chkSort").Checked = true;
+				form.Drop(TestForm.Wav(dir, "b.wav"));
+				form.Press("btnEncode");
+				form.Drop(TestForm.Wav(dir, "a.wav"));
+				// The encoder's exit is handled on the window's thread, so the queue stays as it is
+				// while that thread is busy.
+				Thread.Sleep(1000);
+				Assert.EndsWith("変換中", form.Status);
+				Assert.Equal(2, form.List.Items.Count);
+
+				TestForm.WaitFor(() => form.Status == "完了しました。");
+				Assert.Empty(form.List.Items);
+				Assert.True(File.Exists(Path.Combine(dir, "a.mp3")));
 			}
 			Directory.Delete(dir, true);
 		}

@@ -43,6 +43,14 @@ namespace Dravira.MusicDrive.Tests
 
 				path.Text = "/opt/lame/lame";
 				Assert.False(form.Get<Button>("btnEncode").Enabled);
+
+				string lame = Path.Combine(TestForm.TempDir(), "lame.exe");
+				File.WriteAllText(lame, "");
+				form.PressAndAnswerDialog("btnLame", lame);
+				Assert.Equal(lame, path.Text);
+				path.Text = "/opt/LAME/LAME.EXE";
+				form.PressAndAnswerDialog("btnLame", null);
+				Assert.Equal("/opt/LAME/LAME.EXE", path.Text);
 			}
 		}
 
@@ -53,6 +61,18 @@ namespace Dravira.MusicDrive.Tests
 			{
 				form.Drop("/music/a.wav", "/music/b.mp3", "/music/C.WAV");
 				Assert.Equal(new[]{"/music/a.wav", "/music/C.WAV"}, form.List.Items.Cast<Music>().Select(m => m.WavPath));
+			}
+		}
+
+		[Fact]
+		public void AddDialogQueuesChosenFileAndCancelAddsNothing()
+		{
+			using(TestForm form = new TestForm())
+			{
+				string wav = TestForm.Wav(TestForm.TempDir(), "a.wav");
+				form.PressAndAnswerDialog("btnAddFile", wav);
+				form.PressAndAnswerDialog("btnAddFile", null);
+				Assert.Equal(new[]{wav}, form.List.Items.Cast<Music>().Select(m => m.WavPath));
 			}
 		}
 

@@ -49,6 +49,31 @@ namespace Dravira.MusicDrive.Tests
 			OnDragDrop(new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
 		}
 
+		/// <summary>
+		/// Presses a button that opens a file dialog, then in that dialog types the file name and
+		/// presses Open, or presses Cancel when the name is null.
+		/// </summary>
+		public void PressAndAnswerDialog(string name, string file)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 500;
+			timer.Tick += delegate
+			{
+				timer.Stop();
+				Form dialog = Application.OpenForms.Cast<Form>().Last();
+				if(file == null)
+				{
+					dialog.CancelButton.PerformClick();
+					return;
+				}
+				dialog.ActiveControl.Text = file;
+				((Button)dialog.AcceptButton).PerformClick();
+			};
+			timer.Start();
+			Press(name);
+			timer.Dispose();
+		}
+
 		public void Select(params int[] rows)
 		{
 			List.ClearSelected();

@@ -89,6 +89,7 @@ namespace Dravira.MusicDrive{
     private System.Windows.Forms.LinkLabel lameUrl;
     private System.Windows.Forms.Label label1;
     private bool encodeFlag=false;
+    private Music encodeMusic;
     private System.Windows.Forms.Button btnSpeed;
     private System.Windows.Forms.Button btnNormal;
     private System.Windows.Forms.Button btnQuality;
@@ -1390,6 +1391,7 @@ namespace Dravira.MusicDrive{
 		#endregion
 		[STAThread]
 		static void Main() {
+			Application.EnableVisualStyles();
 			Application.Run(new mainForm());
 		}
 		#region ここからドラッグアンドドロップ要素
@@ -1462,7 +1464,6 @@ namespace Dravira.MusicDrive{
     private void mainForm_Load(object sender, System.EventArgs e){
       jMaster=new JanlMaster();
       checkLame();
-      Application.EnableVisualStyles();
       Application.DoEvents();
       ModeSet();
       Id3Set();
@@ -1606,6 +1607,7 @@ namespace Dravira.MusicDrive{
         // Always the head of the queue. The callers check for an empty list before calling, so
         // index 0 exists.
         m=(Music)musicList.Items[0];
+        encodeMusic=m;
         string id3Option="";
         if(!m.Id3Tag.Title.Equals("")){
           id3Option=" --tt \"" + EscapeArg(m.Id3Tag.Title)+"\"";
@@ -1636,10 +1638,13 @@ namespace Dravira.MusicDrive{
         psi.FileName=txtLameEncoder.Text;
         psi.Arguments=sb.ToString() + id3Option + " \""+m.WavPath+"\" \""+m.Mp3Path+"\"";
         statusBar.Text=musicList.Items[0] + "変換中";  
+        pShare.Dispose();
         pShare=Process.Start(psi);
         // Process.Start can return null when no new process is started. Here the handler is
-        // attached after the start, and raising is enabled last.
+        // attached after the start, and raising is enabled last. The form runs the handler on its
+        // own thread.
         pShare.Exited+=new EventHandler(p_Exited);
+        pShare.SynchronizingObject=this;
         pShare.EnableRaisingEvents=true;
       }catch(System.ComponentModel.Win32Exception){
         statusBar.Text="変換に失敗しました。lame.exeの位置が正しいか確認してください。";
@@ -1664,14 +1669,21 @@ namespace Dravira.MusicDrive{
     }
 
     /// <summary>
-    /// One handler covers both normal completion and a stop. encodeFlag tells them apart:
+    /// One handler covers normal completion, a failure and a stop. encodeFlag tells a stop apart:
     /// btnStop_Click clears it before killing the process.
     /// </summary>
     private void p_Exited(object sender, System.EventArgs e){
+      if(encodeFlag&&pShare.ExitCode!=0){
+        // The file that failed stays in the list and the queue stops.
+        statusBar.Text=encodeMusic+"の変換に失敗しました。";
+        encodeFlag=false;
+        BtnEncodeEnable(true);
+        return;
+      }
       if(encodeFlag){
         // Removes the file that just finished so the next Encode call picks up the following
-        // entry.
-        musicList.Items.RemoveAt(0);
+        // entry. A file dropped during the run may have been sorted in before it.
+        musicList.Items.Remove(encodeMusic);
         ListRefresh();
         musicList.Refresh();
         if(musicList.Items.Count>0){
@@ -1703,7 +1715,9 @@ namespace Dravira.MusicDrive{
     /// checkLame through TextChanged.
     /// </summary>
     private void btnLame_Click(object sender, System.EventArgs e){
-      openLameDialog.ShowDialog();
+      if(openLameDialog.ShowDialog()!=DialogResult.OK){
+        return;
+      }
       foreach(string openFile in openLameDialog.FileNames){
         if(openFile.ToLower().EndsWith("lame.exe")){
           txtLameEncoder.Text=openFile;
