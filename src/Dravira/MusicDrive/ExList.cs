@@ -59,7 +59,7 @@ namespace Dravira.MusicDrive
 			}
 
 			//--ヘッダ部表示処理
-			sbDisplay.Append(@PadRightB("ファイル名",lenPath));
+			sbDisplay.Append(PadRightB("ファイル名",lenPath));
 
 			if(displayArtist)
 			{

@@ -1584,7 +1584,7 @@ namespace Dravira.MusicDrive{
             sb.Append(setSwitch("-b", ConvertSize(barMinBps.Value)));
             sb.Append(setSwitch("-B", ConvertSize(barMaxBps.Value)));
             sb.Append("-v ");//VBRオプション
-            sb.Append(setSwitch("-V", ConvertQuality(barSound.Value).ToString()));
+            sb.Append(setSwitch("-V", ConvertQuality(barSound.Value)));
           }else{
             //VBR有り/容量優先
             sb.Append(setSwitch("-b", ConvertSize(barMinBps.Value)));
@@ -1593,7 +1593,7 @@ namespace Dravira.MusicDrive{
           }
 
           //品質設定
-          sb.Append(setSwitch("-q", ConvertQuality(barQuality.Value).ToString()));
+          sb.Append(setSwitch("-q", ConvertQuality(barQuality.Value)));
 
           //その他
           if(chkPsychology.Checked){
@@ -1602,7 +1602,7 @@ namespace Dravira.MusicDrive{
         }
 
         //ID3タグオプションの設定
-        Music m=new Music();
+        Music m;
         musicList.Refresh();
         // Always the head of the queue. The callers check for an empty list before calling, so
         // index 0 exists.
@@ -1751,7 +1751,7 @@ namespace Dravira.MusicDrive{
 			if (value == "") {
 				label.Text = "自動";
 			} else {
-				label.Text = value.ToString();
+				label.Text = value;
 			}
     }
 
