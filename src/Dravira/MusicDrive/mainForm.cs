@@ -2239,13 +2239,13 @@ namespace Dravira.MusicDrive{
       if(musicList.SelectedItems.Count==1){
         // The last argument is passed as the sound flags. The same call with a null name in
         // btnSoundStop_Click is used to stop playback.
-        WavePlayer.PlaySound(((Music)musicList.SelectedItem).WavPath, (IntPtr)0, 1);
+        WavePlayer.PlaySound(((Music)musicList.SelectedItem).WavPath, IntPtr.Zero, 1);
       }     
     }
 
     private void btnSoundStop_Click(object sender, EventArgs e)
     {
-      WavePlayer.PlaySound(null, (IntPtr)0, 1);
+      WavePlayer.PlaySound(null, IntPtr.Zero, 1);
       statusBar.Text="再生中の曲を停止します。";
     }
 
@@ -2258,7 +2258,7 @@ namespace Dravira.MusicDrive{
     private void btnPlay_Click(object sender, EventArgs e)
     {
       if(musicList.SelectedItems.Count==1){
-        WavePlayer.PlaySound(((Music)musicList.SelectedItem).WavPath, (IntPtr)0, 1);
+        WavePlayer.PlaySound(((Music)musicList.SelectedItem).WavPath, IntPtr.Zero, 1);
       }else if(musicList.SelectedItems.Count==0){
         MessageBox.Show(
           "再生する曲を選んでください。",
